@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ET.Server.Struct;
+using static ET.Server.Struct;
 using ProtoBuf;
 
 namespace ET

@@ -1,0 +1,9 @@
+namespace ET.Server
+{
+    /// <summary>
+    /// 排行信息
+    /// </summary>
+    public class RankInfo
+    {
+    }
+}

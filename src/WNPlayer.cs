@@ -1,0 +1,9 @@
+namespace ET.Server
+{
+    /// <summary>
+    /// 玩家
+    /// </summary>
+    public class WNPlayer: Entity
+    {
+    }
+}
