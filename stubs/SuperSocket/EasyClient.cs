@@ -3,6 +3,7 @@
 // each package it cuts is handed to the handler.
 using System;
 using System.Net;
+using System.Net.Sockets;
 using System.Threading.Tasks;
 using SuperSocket.ProtoBase;
 
@@ -10,7 +11,7 @@ namespace SuperSocket.ClientEngine
 {
     public class EasyClient
     {
-        private readonly AsyncTcpSession session = new();
+        private readonly Session session = new();
         private Action<byte[], int, int> receive;
         private TaskCompletionSource<bool> connecting;
 
@@ -65,6 +66,19 @@ namespace SuperSocket.ClientEngine
         public void Close()
         {
             this.session.Close();
+        }
+
+        /// <summary>
+        /// The package's own connect now and then never reports back, so the socket is connected
+        /// here and then handed to the session.
+        /// </summary>
+        private sealed class Session : AsyncTcpSession
+        {
+            public override void Connect(EndPoint remoteEndPoint)
+            {
+                Socket socket = new(SocketType.Stream, ProtocolType.Tcp);
+                socket.ConnectAsync(remoteEndPoint).ContinueWith(t => this.ProcessConnect(socket, null, new SocketAsyncEventArgs(), t.Exception?.InnerException));
+            }
         }
     }
 }
