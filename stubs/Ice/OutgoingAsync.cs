@@ -17,7 +17,7 @@ namespace IceInternal
         private readonly BasicStream os = new();
         private readonly List<Action> callbacks = new();
         private bool done;
-        private bool ok;
+        private bool ok = true;
         private Ice.Exception exception;
         private string userException;
         private BasicStream is__;
@@ -77,10 +77,10 @@ namespace IceInternal
             switch (status)
             {
                 case ReplyStatus.OK:
-                    this.ok = true;
                     this.is__ = reply;
                     break;
                 case ReplyStatus.UserException:
+                    this.ok = false;
                     this.userException = reply.readString();
                     break;
                 case ReplyStatus.ObjectNotExist:
