@@ -15,12 +15,6 @@ namespace ET
             this.components.Add(typeof(T), component);
             return component;
         }
-
-        public T GetComponent<T>() where T : Entity
-        {
-            this.components.TryGetValue(typeof(T), out Entity component);
-            return (T)component;
-        }
     }
 
     public sealed class Scene : Entity

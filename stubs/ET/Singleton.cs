@@ -6,7 +6,7 @@ namespace ET
 {
     public abstract class Singleton<T> where T : Singleton<T>, new()
     {
-        public static T Instance { get; set; } = new();
+        public static T Instance { get; } = new();
     }
 
     public class Options : Singleton<Options>

@@ -18,7 +18,6 @@ namespace Ice
     public enum DispatchStatus
     {
         DispatchOK,
-        DispatchUserException,
         DispatchAsync,
     }
 
