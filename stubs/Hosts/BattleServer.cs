@@ -14,7 +14,6 @@ namespace Hosts
     {
         private readonly Communicator communicator = Util.initialize();
         private readonly ObjectPrx callback;
-        public readonly ZoneManagerI ZoneManager;
 
         /// <summary>
         /// endpoints: where the battle server listens; callback: the game server's callback proxy.
@@ -22,10 +21,10 @@ namespace Hosts
         public BattleServer(string endpoints, string callback, Action<string> print)
         {
             this.callback = this.communicator.stringToProxy(callback);
-            this.ZoneManager = new ZoneManagerI(print);
+            ZoneManagerI zoneManager = new(print);
             ObjectAdapter adapter = this.communicator.createObjectAdapterWithEndpoints("Battle", endpoints);
-            adapter.add(this.ZoneManager, Util.stringToIdentity("ZoneManager"));
-            adapter.add(new XmdsManagerI(this.ZoneManager, print), Util.stringToIdentity("XmdsManager"));
+            adapter.add(zoneManager, Util.stringToIdentity("ZoneManager"));
+            adapter.add(new XmdsManagerI(zoneManager, print), Util.stringToIdentity("XmdsManager"));
             adapter.activate();
         }
 
