@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using ET;
 using ET.Server;
@@ -26,6 +27,17 @@ namespace Tests
                 Assert.Equal(float.Parse(config.InitSpeed), config._InitSpeed);
             }
             Assert.Equal(5.5f, category.Get(2)._InitSpeed);
+
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(5.5f, new CharacterConfigCategory().Get(2)._InitSpeed);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

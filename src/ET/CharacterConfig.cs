@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using static ET.Server.Struct;
 using ProtoBuf;
 
@@ -56,7 +57,7 @@ namespace ET
 
 			// float.Parse throws when InitSpeed is null or not a number, and _InitSpeed then keeps
 			// its default of 5.
-			this._InitSpeed = float.Parse(this.InitSpeed);
+			this._InitSpeed = float.Parse(this.InitSpeed, CultureInfo.InvariantCulture);
 		}
 		[ProtoMember(1)]
 		public int Id { get; set; }
