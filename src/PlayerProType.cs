@@ -11,6 +11,6 @@ namespace ET.Server
 		YU_JIAN = 2,// 御剑职业ID
 		YI_XIAN = 3,// 医仙职业ID
 		SHEN_JIAN = 4,// 神箭职业ID
-		LI_NHU = 5,// 莉娜职业ID
+		LI_NA = 5,// 莉娜职业ID
 	}
 }

@@ -19,7 +19,7 @@ namespace Tests
         {
             CharacterConfigCategory category = new();
 
-            foreach (PlayerProType pro in new[] { PlayerProType.CANG_LANG, PlayerProType.YU_JIAN, PlayerProType.YI_XIAN, PlayerProType.SHEN_JIAN, PlayerProType.LI_NHU })
+            foreach (PlayerProType pro in new[] { PlayerProType.CANG_LANG, PlayerProType.YU_JIAN, PlayerProType.YI_XIAN, PlayerProType.SHEN_JIAN, PlayerProType.LI_NA })
             {
                 CharacterConfig config = category.Get((int)pro);
                 Assert.Equal((int)pro, config.Pro);
