@@ -17,8 +17,8 @@ public class FastStreamMessageDecoder: FixedHeaderReceiveFilter<FastStreamBuffer
     public FastStreamMessageDecoder(int headerSize): base(headerSize) { }
     public override FastStreamBuffer ResolvePackage(IBufferStream bufferStream)
     {
-        // Skips the 5 header bytes that GetBodyLengthFromHeader already read.
-        bufferStream.Skip(5);
+        // Skips the header bytes that GetBodyLengthFromHeader already read.
+        bufferStream.Skip(LEN_HEAD);
 
         var str = bufferStream.ReadString(uidLen, Encoding.UTF8);
         var bytes = new byte[msgLen];
@@ -39,7 +39,7 @@ public class FastStreamMessageDecoder: FixedHeaderReceiveFilter<FastStreamBuffer
         uint bodyLen = buffer.ReadUInt32(true);
         // This keeps uidLen + msgLen within int. For example, uidLen 255 allows bodyLen up to
         // int.MaxValue - 255.
-        if (bodyLen > (uint)(int.MaxValue - uidLen))
+        if (bodyLen > int.MaxValue - uidLen)
         {
             throw new InvalidDataException($"fast stream message length out of range: {bodyLen}");
         }
