@@ -38,7 +38,7 @@ namespace ET
 					{
 						// An empty segment, as in "1:2||3:4" or a trailing '|', is logged and
 						// skipped.
-						if (string.IsNullOrEmpty($"{data_Str}"))
+						if (string.IsNullOrEmpty(data_Str))
 						{
 							Log.Error($"配置表 CharacterConfig 字段 InitSkill 格式错误...Id={this.Id}, initSkill={this.InitSkill}");
 							continue;
